@@ -119,10 +119,10 @@ namespace JALVIRIO.Controls
             {
                 try
                 {
-                    // GradientState is set to Off after the image is assigned, which rebuilds the
-                    // background through UpdateGradient.
-                    BackgroundImage = value;
+                    // GradientState is set to Off before the image is assigned, because its
+                    // UpdateGradient clears the background image.
                     GradientState = GradState.Off;
+                    BackgroundImage = value;
                 }
                 catch (Exception)
                 {

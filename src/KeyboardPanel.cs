@@ -1425,13 +1425,13 @@ namespace JALVIRIO.Controls
 				foreach(object o in _numberArray)
 				{
 					EnhancedButton b = (EnhancedButton)o;
-					// The entry at position x goes to the button at position x in _numberArray,
-					// which starts with btne0. So btne0 shows '!', btne1 shows '@', and so on.
-					// Reordering either list changes which key gets which symbol.
-					b.Text = _numArray[x].ToString();
+					// _numArray is in keyboard order (keys 1 to 9, then 0), while _numberArray
+					// starts with btne0. So btne0 takes the last entry ')', btne1 shows '!', and
+					// so on. Reordering either list changes which key gets which symbol.
+					b.Text = _numArray[(x+9)%10].ToString();
 					// A bare "&" would be read as a mnemonic prefix and vanish from the caption,
 					// so it is doubled to display; the click handler undoes this.
-					if(_numArray[x]=='&')b.Text='&'+b.Text;
+					if(_numArray[(x+9)%10]=='&')b.Text='&'+b.Text;
 					x++;
 				}
 			}
@@ -1457,12 +1457,11 @@ namespace JALVIRIO.Controls
 		private void btneShift_Click(object sender, System.EventArgs e) 
 		{
 			// The old highlight is read before the captions flip. Pressing Shift a second time
-			// flips them back and removes the highlight. _shiftPushed is still set, so the next
-			// key flips them once more.
+			// flips them back, removes the highlight and cancels the pending shift.
 			bool shiftPushed = false;
 			if(btneShift.BackColor==Color.Yellow)shiftPushed=true;
 			btneCaps_Click(null,null); 
-			_shiftPushed=true;
+			_shiftPushed=!shiftPushed;
 			if(!shiftPushed)
 				btneShift.BackColor = Color.Yellow;
 			else btneShift.BackColor = this.panelLetters.BackColor;

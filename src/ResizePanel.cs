@@ -372,6 +372,9 @@ namespace JALVIRIO.Controls
 			{
 				Controls.Remove (m_control);
 				m_control.Parent = m_controlOriginalParent;
+				// The Fill docking set by the Control setter is undone, or the control would fill
+				// its original parent instead of taking the panel's place.
+				m_control.Dock = DockStyle.None;
 				m_control.Location = Location;
 				m_control.MouseDown -=
 					new MouseEventHandler(OnControlMouseDown);

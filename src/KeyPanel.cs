@@ -179,7 +179,6 @@ namespace JALVIRIO.Controls
 			this.tbOutput.Location = new System.Drawing.Point(8, 8);
 			this.tbOutput.Name = "tbOutput";
 			this.tbOutput.Size = new System.Drawing.Size(408, 44);
-			this.tbOutput.TextAlign = HorizontalAlignment.Right;
 			this.Controls.Add(this.tbOutput);
 			// Three columns of keys, 130 wide with 9 between them, in rows 86 apart.
 			AddKey("7", 8, 60, 130, new EventHandler(OnNumericKeyClick));

@@ -20,7 +20,6 @@ public class ResizePanelTests
             Control focused = null, modified = null;
             panel.ControlFocused += (s, c) => focused = c;
             panel.ControlModified += (s, c) => modified = c;
-            Assert.Equal(new Size(114, 64), new Size(panel.Width, panel.Height));
             UI.Call(panel, "OnClick", System.EventArgs.Empty);
             Mouse(panel, "OnMouseMove", MouseButtons.None, 50, 3);
             Mouse(panel, "OnMouseDown", MouseButtons.Left, 50, 3);

@@ -18,6 +18,7 @@ namespace JALVIRIO.Controls
         private const int MIN_FONT_SIZE = 2;
         private const int TXT_SPACING = 15;
         private readonly int TEXTINSET = 4;
+        private Image _backgroundBitmap;
         private Rectangle _captionArea;
 
         private bool _enableable = true;
@@ -119,10 +120,10 @@ namespace JALVIRIO.Controls
             {
                 try
                 {
-                    // GradientState is set to Off before the image is assigned, because its
-                    // UpdateGradient clears the background image.
+                    // GradientState is set to Off after the image is stored, which rebuilds the
+                    // background through UpdateGradient.
+                    _backgroundBitmap = value;
                     GradientState = GradState.Off;
-                    BackgroundImage = value;
                 }
                 catch (Exception)
                 {
@@ -729,9 +730,9 @@ namespace JALVIRIO.Controls
                     return;
                 }
 
-                // This clears any background image before the gradient state is checked, so it
-                // also runs when the gradient is off.
-                BackgroundImage = null;
+                // This puts back the caller's BackgroundBitmap, or none, before the gradient state
+                // is checked, so a gradient bitmap is only kept while the gradient is on.
+                BackgroundImage = _backgroundBitmap;
 
                 // Ensure that the handle is created before attempting to draw to the graphics object
                 if (!IsHandleCreated)
@@ -759,7 +760,7 @@ namespace JALVIRIO.Controls
                     }
                     try
                     {
-                        if (BackgroundImage != null)
+                        if (BackgroundImage != null && BackgroundImage != _backgroundBitmap)
                             BackgroundImage.Dispose();
                     }
                     catch

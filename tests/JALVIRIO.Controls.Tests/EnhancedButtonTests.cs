@@ -34,20 +34,27 @@ public class EnhancedButtonTests
             Assert.Equal(Color.Green, button.SecondaryColor);
             Assert.Equal(LinearGradientMode.Vertical, button.GradientMode);
             Assert.Equal(EnhancedButton.GradState.Off, button.GradientState);
+            Assert.Null(button.BackgroundImage);
         }
     }
 
     [Fact]
-    public void BackgroundBitmap_stays_as_the_background_of_a_shown_button()
+    public void BackgroundBitmap_set_before_the_button_is_shown_stays_through_resize_and_disable()
     {
-        var button = new EnhancedButton();
-        button.GradientState = EnhancedButton.GradState.On;
+        var bitmap = new Bitmap(8, 8);
+        var button = new EnhancedButton { GradientState = EnhancedButton.GradState.On, BackgroundBitmap = bitmap };
         using (UI.Host(button))
         {
-            var bitmap = new Bitmap(8, 8);
-            button.BackgroundBitmap = bitmap;
             Assert.Same(bitmap, button.BackgroundImage);
             Assert.Equal(EnhancedButton.GradState.Off, button.GradientState);
+            button.Width += 30;
+            Assert.Same(bitmap, button.BackgroundImage);
+            button.Enabled = false;
+            Assert.NotNull(button.BackgroundImage);
+            Assert.NotSame(bitmap, button.BackgroundImage);
+            button.Enabled = true;
+            Assert.Same(bitmap, button.BackgroundImage);
+            Assert.Equal(8, bitmap.Width);
         }
     }
 

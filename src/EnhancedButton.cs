@@ -309,14 +309,15 @@ namespace JALVIRIO.Controls
             try
             {
                 // The animation runs before base.OnClick, so Click handlers start only after the
-                // shading has finished. Invalidate then restores the normal look.
+                // shading has finished. Invalidate then restores the normal look. base.OnClick
+                // stays outside the catch, so an exception from a Click handler reaches the caller.
                 DoTransition();
                 Invalidate();
-                base.OnClick(e);
             }
             catch (Exception)
             {
             }
+            base.OnClick(e);
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -340,6 +341,7 @@ namespace JALVIRIO.Controls
         {
             try
             {             
+                base.OnResize(e);
                 Rectangle region = Rectangle.Inflate(ClientRectangle, -TEXTINSET, -TEXTINSET);
                 if (Image != null)
                 {
@@ -524,6 +526,8 @@ namespace JALVIRIO.Controls
                         if (fontSize < MIN_FONT_SIZE)
                         {
                             fontSize = MIN_FONT_SIZE;
+                            maxFont.Dispose();
+                            maxFont = new Font(Font.FontFamily.GetName(0), fontSize, Font.Style, GraphicsUnit.Point);
                             temp = Text;
                             break;
                         }
@@ -732,6 +736,7 @@ namespace JALVIRIO.Controls
 
                 // This puts back the caller's BackgroundBitmap, or none, before the gradient state
                 // is checked, so a gradient bitmap is only kept while the gradient is on.
+                Image oldBackground = BackgroundImage;
                 BackgroundImage = _backgroundBitmap;
 
                 // Ensure that the handle is created before attempting to draw to the graphics object
@@ -744,7 +749,9 @@ namespace JALVIRIO.Controls
                     // 10x10 bitmap, which the background layout then scales or tiles.
                     int width = ClientSize.Width == 0 ? 10 : ClientSize.Width;
                     int height = ClientSize.Height == 0 ? 10 : ClientSize.Height;
-                    var bgBitmap = new Bitmap(width, height, CreateGraphics());
+                    Bitmap bgBitmap;
+                    using (Graphics screen = CreateGraphics())
+                        bgBitmap = new Bitmap(width, height, screen);
                     using (Graphics gBitmap = Graphics.FromImage(bgBitmap))
                     {
                         // SourceCopy writes the brush colours directly and does not blend them
@@ -760,8 +767,8 @@ namespace JALVIRIO.Controls
                     }
                     try
                     {
-                        if (BackgroundImage != null && BackgroundImage != _backgroundBitmap)
-                            BackgroundImage.Dispose();
+                        if (oldBackground != null && oldBackground != _backgroundBitmap)
+                            oldBackground.Dispose();
                     }
                     catch
                     {

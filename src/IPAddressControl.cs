@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -167,7 +168,11 @@ namespace JALVIRIO.Controls
             {
                 try
                 {
-                    this.IP = value != null && value != "0.0.0.0" ? Dns.GetHostEntry(value).AddressList[0].ToString() : value;
+                    // An address is taken as written and an empty value clears the boxes; only a
+                    // name goes to DNS, which gives its first IPv4 address.
+                    IPAddress address;
+                    this.IP = String.IsNullOrWhiteSpace(value) || IPAddress.TryParse(value, out address) ? value :
+                        Array.Find(Dns.GetHostAddresses(value), a => a.AddressFamily == AddressFamily.InterNetwork).ToString();
                 }
                 catch (Exception)
                 {
@@ -184,9 +189,10 @@ namespace JALVIRIO.Controls
         {
             base.OnPaint(e);
             // The coloured border is drawn only when no standard border is in use. A new Pen is
-            // created on every paint.
+            // created and disposed on every paint.
             if (BorderStyle == System.Windows.Forms.BorderStyle.None)
-                e.Graphics.DrawRectangle(new Pen(this.BorderColor, 2f), 0, 0, this.Bounds.Width, this.Bounds.Height);
+                using (Pen pen = new Pen(this.BorderColor, 2f))
+                    e.Graphics.DrawRectangle(pen, 0, 0, this.Bounds.Width, this.Bounds.Height);
         }
 
         protected override void OnTextChanged(EventArgs e)

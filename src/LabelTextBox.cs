@@ -356,6 +356,7 @@ namespace JALVIRIO.Controls
 
         protected override void OnHandleCreated(EventArgs e)
         {
+            base.OnHandleCreated(e);
             draw();
         }
 

@@ -383,6 +383,7 @@ namespace JALVIRIO.Controls
 				m_control.MouseUp -=
 					new MouseEventHandler(OnControlMouseUp);
 				m_control.Click -= new EventHandler (OnControlClick);
+				m_control.Click -= new EventHandler (Control_Click);
 			}
 			Dispose (true);
 		}
@@ -395,6 +396,7 @@ namespace JALVIRIO.Controls
 			{
 				if (components != null)
 					components.Dispose();
+				contextMenu.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -414,6 +416,7 @@ namespace JALVIRIO.Controls
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			Brush hatchBrush = null;
 			Pen hatchedPen = null;
 			Pen blackPen = null;
 			Brush whiteBrush = null;
@@ -424,8 +427,9 @@ namespace JALVIRIO.Controls
 				// it; losing focus and dragging clear it.
 				if(m_DrawBorder)
 				{
-					hatchedPen = new Pen (new HatchBrush
-						(HatchStyle.Percent30,Color.Gray,Color.White),m_recSize);
+					hatchBrush = new HatchBrush
+						(HatchStyle.Percent30,Color.Gray,Color.White);
+					hatchedPen = new Pen (hatchBrush,m_recSize);
 					blackPen = new Pen (Color.Black);
 					// A master panel fills its handles black instead of white.
 					whiteBrush = (IsMaster)? new SolidBrush(Color.Black) :
@@ -461,6 +465,8 @@ namespace JALVIRIO.Controls
 			{}
 			finally
 			{
+				if (hatchBrush != null)
+					hatchBrush.Dispose ();
 				if (hatchedPen != null)
 					hatchedPen.Dispose ();
 				if (blackPen != null)
@@ -815,10 +821,10 @@ namespace JALVIRIO.Controls
 		private void OnResizePanel(object sender, EventArgs e)
 		{
 			m_resizePanelData.SetControlSize(Width, Height);
-			// Size here is the hidden property, so this reads the contained control's current size
-			// rather than the panel's Width and Height.
-			m_control.Size = new System.Drawing.Size(Size.Width - (2 * m_recSize),
-				Size.Height - (2 * m_recSize));
+			// The control fills the panel inside the handle band of m_recSize + 1 on every side.
+			// Width and Height are the panel's; the hidden Size would read the control's own size.
+			m_control.Size = new System.Drawing.Size(Width - (2 * (m_recSize + 1)),
+				Height - (2 * (m_recSize + 1)));
 		}
 		private void ResizeAndMovePanel (int xDelta, int yDelta, bool MoveX,
 			bool MoveY)
@@ -832,11 +838,10 @@ namespace JALVIRIO.Controls
 			{
 				// The moving edge stops when the panel would shrink below 3 * m_recSize. With
 				// m_recSize 6 and width 60, the left edge can travel at most 42 pixels. Past that,
-				// xpoint is pinned to the old left plus 42 and the delta is dropped.
+				// the delta is cut to those 42, so the opposite edge stays where it was.
 				if (-xDelta > (m_size.Width - 3 * (m_recSize)))
 				{
-					xDelta = 0;
-					xpoint += m_size.Width - 3 * m_recSize;
+					xDelta = 3 * m_recSize - m_size.Width;
 				}
 				xpoint -= xDelta;
 			}
@@ -844,8 +849,7 @@ namespace JALVIRIO.Controls
 			{
 				if (-yDelta > (m_size.Height - 3 * m_recSize))
 				{
-					yDelta = 0;
-					ypoint += m_size.Height - 3 * m_recSize;
+					yDelta = 3 * m_recSize - m_size.Height;
 				}
 				ypoint -= yDelta;
 			}

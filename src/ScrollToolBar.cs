@@ -145,14 +145,14 @@ namespace JALVIRIO.Controls
             for (int i = 0; i < this.flpMain.Controls.Count; i++)
             {
                 Control ctrl = this.flpMain.Controls[i];
-                // Uses the current Top values, so the count depends on how far the children have
-                // already been shifted by EnsureVisible.
-                if (ctrl.Top + ctrl.Height > this.flpMain.Height)
+                // Measured from the first control's Top, as if it sat at _offset, so the count does
+                // not depend on how far EnsureVisible has shifted the children.
+                if (ctrl.Top - this.flpMain.Controls[0].Top + _offset + ctrl.Height > this.flpMain.Height)
                 {
                     break;
                 }
-                // Counts how many controls, from the first, fit fully inside the panel at their
-                // current Top; stays unchanged when none fit.
+                // Counts how many controls, from the first, fit fully inside the panel when the
+                // first page is shown; stays unchanged when none fit.
                 _controlsPerPage = i + 1;
             }
             _scrollIndex = startIndex;

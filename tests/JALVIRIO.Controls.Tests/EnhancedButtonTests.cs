@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Reflection;
 using JALVIRIO.Controls;
 using Xunit;
 
@@ -17,6 +19,10 @@ public class EnhancedButtonTests
             button.ClickMe();
             Assert.Equal(1, clicks);
             Assert.NotNull(button.BackgroundImage);
+
+            button.Click += delegate { throw new InvalidOperationException(); };
+            var error = Assert.Throws<TargetInvocationException>(() => UI.Call(button, "OnClick", EventArgs.Empty));
+            Assert.IsType<InvalidOperationException>(error.InnerException);
         }
     }
 
@@ -68,6 +74,11 @@ public class EnhancedButtonTests
             shortCaption.ResizeFont = true;
             longCaption.ResizeFont = true;
             Assert.True(longCaption.Font.Size < shortCaption.Font.Size);
+
+            int resized = 0;
+            shortCaption.Resize += delegate { resized++; };
+            shortCaption.Width += 40;
+            Assert.Equal(1, resized);
         }
     }
 }

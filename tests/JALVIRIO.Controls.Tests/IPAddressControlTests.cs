@@ -28,6 +28,17 @@ public class IPAddressControlTests
     }
 
     [Fact]
+    public void Text_takes_an_address_as_written_resolves_a_name_and_an_empty_text_clears_the_boxes()
+    {
+        var ip = new IPAddressControl { Text = "10.1.2.3" };
+        Assert.Equal("10.1.2.3", ip.IP);
+        ip.Text = "localhost";
+        Assert.Equal("127.0.0.1", ip.Text);
+        ip.Text = "";
+        Assert.Equal("   .   .   .   ", ip.IP);
+    }
+
+    [Fact]
     public void An_octet_out_of_range_shows_a_warning()
     {
         var ip = new IPAddressControl { OctetValueMAX = 200 };

@@ -119,8 +119,11 @@ public class LabelTextBoxTests
     public void The_text_box_takes_the_width_left_by_the_label_check_box_and_buttons()
     {
         var field = new LabelTextBox { Width = 712 };
+        bool handleCreated = false;
+        field.HandleCreated += delegate { handleCreated = true; };
         using (UI.Host(field))
         {
+            Assert.True(handleCreated);
             var box = UI.Find<TextBox>(field, "tbData");
             int label = UI.Find<Label>(field, "lbl").Width;
             Assert.Equal(712 - label - 63 - 63, box.Width);

@@ -51,6 +51,12 @@ public class ResizePanelTests
             Mouse(panel, "OnMouseMove", MouseButtons.Left, -9, -4);
             Mouse(panel, "OnMouseUp", MouseButtons.Left, -9, -4);
             Assert.Equal(new Rectangle(90, 95, 144, 79), panel.Bounds);
+
+            Mouse(panel, "OnMouseMove", MouseButtons.None, 1, 38);
+            Mouse(panel, "OnMouseDown", MouseButtons.Left, 1, 38);
+            Mouse(panel, "OnMouseMove", MouseButtons.Left, 201, 38);
+            Mouse(panel, "OnMouseUp", MouseButtons.Left, 201, 38);
+            Assert.Equal(new Rectangle(216, 95, 18, 79), panel.Bounds);
         }
     }
 

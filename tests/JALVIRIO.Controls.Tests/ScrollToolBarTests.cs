@@ -31,6 +31,8 @@ public class ScrollToolBarTests
             Assert.InRange(perPage, 1, 9);
             Assert.Equal(10, bar.AddedControls[perPage].Top);
             Assert.True(first.Top < 0);
+            bar.Width += 1;
+            Assert.Equal(perPage, (int)UI.Field(bar, "_controlsPerPage"));
             UI.Find<EnhancedButton>(bar, "ebtnUpArrow").ClickMe();
             Assert.Equal(10, first.Top);
             UI.Find<EnhancedButton>(bar, "ebtnUpArrow").ClickMe();

@@ -198,41 +198,41 @@ namespace JALVIRIO.Controls
                     // and not with the base alignment. Horizontal position maps to Alignment,
                     // vertical position maps to LineAlignment, and unknown values fall back to
                     // centred.
-                    switch ((int) value)
+                    switch (value)
                     {
-                        case (int) ContentAlignment.TopLeft:
+                        case ContentAlignment.TopLeft:
                             _format.Alignment = StringAlignment.Near;
                             _format.LineAlignment = StringAlignment.Near;
                             break;
-                        case (int) ContentAlignment.TopCenter:
+                        case ContentAlignment.TopCenter:
                             _format.Alignment = StringAlignment.Center;
                             _format.LineAlignment = StringAlignment.Near;
                             break;
-                        case (int) ContentAlignment.TopRight:
+                        case ContentAlignment.TopRight:
                             _format.Alignment = StringAlignment.Far;
                             _format.LineAlignment = StringAlignment.Near;
                             break;
-                        case (int) ContentAlignment.MiddleLeft:
+                        case ContentAlignment.MiddleLeft:
                             _format.Alignment = StringAlignment.Near;
                             _format.LineAlignment = StringAlignment.Center;
                             break;
-                        case (int) ContentAlignment.MiddleCenter:
+                        case ContentAlignment.MiddleCenter:
                             _format.Alignment = StringAlignment.Center;
                             _format.LineAlignment = StringAlignment.Center;
                             break;
-                        case (int) ContentAlignment.MiddleRight:
+                        case ContentAlignment.MiddleRight:
                             _format.Alignment = StringAlignment.Far;
                             _format.LineAlignment = StringAlignment.Center;
                             break;
-                        case (int) ContentAlignment.BottomLeft:
+                        case ContentAlignment.BottomLeft:
                             _format.Alignment = StringAlignment.Near;
                             _format.LineAlignment = StringAlignment.Far;
                             break;
-                        case (int) ContentAlignment.BottomCenter:
+                        case ContentAlignment.BottomCenter:
                             _format.Alignment = StringAlignment.Center;
                             _format.LineAlignment = StringAlignment.Far;
                             break;
-                        case (int) ContentAlignment.BottomRight:
+                        case ContentAlignment.BottomRight:
                             _format.Alignment = StringAlignment.Far;
                             _format.LineAlignment = StringAlignment.Far;
                             break;
@@ -505,7 +505,7 @@ namespace JALVIRIO.Controls
                 // Line breaks are treated as spaces, so the caller's own breaks are ignored and
                 // lines are rebuilt from the words alone.
                 string[] words = Text.Replace(Environment.NewLine, " ").Split(whitespace);
-                double maxDimension = Math.Sqrt((double) (width*width + height*height));
+                double maxDimension = Math.Sqrt(width*width + height*height);
                 var fontSize = (float) (maxDimension*0.16);
                 var stringDims = new SizeF();
                 Font maxFont = Font;
@@ -680,7 +680,6 @@ namespace JALVIRIO.Controls
                     g.DrawImage(Image, getImageLocation());
                 }
 
-                Color textForegndColor = ForeColor;
                 using (var textBrush = new SolidBrush(foreground))
                 {
                     // Text is laid out in _captionArea, which OnResize keeps clear of the image

@@ -246,7 +246,7 @@ namespace JALVIRIO.Controls
             if (mtb.Text == null || mtb.Text.Trim().Length == 0)
                 return;
 
-            bool success = int.TryParse(mtb.Text, out t);
+            int.TryParse(mtb.Text, out t);
             // A non-numeric entry leaves t at 0 from TryParse, not int.MinValue, so it is caught
             // only when OctetValueMIN is above 0. The warning does not stop the event below from
             // firing.
@@ -267,7 +267,7 @@ namespace JALVIRIO.Controls
 
             // The separator labels sit lower by 40% of a box height, for example 17 * 0.4 = 6
             // pixels, so the dot lines up near the text baseline.
-            int adjust = (int)((double)mtbO1.Height * 0.4);
+            int adjust = (int)(mtbO1.Height * 0.4);
             d1.Show(); d1.AutoSize = true; d1.Enabled = false;
             d1.Location = new Point(mtbO1.Location.X + mtbO1.Width, adjust);
             d1.BringToFront();

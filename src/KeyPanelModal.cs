@@ -153,7 +153,7 @@ namespace JALVIRIO.Controls
             this.ebtnCancel.TabIndex = 1;
             this.ebtnCancel.Text = "Cancel";
             this.ebtnCancel.Transition = TransitionEffect.Medium;
-            this.ebtnCancel.Click += new EventHandler(btneCancel_Click);
+            this.ebtnCancel.Click += new EventHandler(ebtnCancel_Click);
             // 
             // keyPanel
             // 
@@ -196,7 +196,7 @@ namespace JALVIRIO.Controls
         /// Restores the text captured at construction, then closes the dialog with the Cancel
         /// result.
         /// </summary>
-        private void btneCancel_Click(object sender, EventArgs e)
+        private void ebtnCancel_Click(object sender, EventArgs e)
         {
             keyPanel.KeypadOutput.Text = _originalText;
             DialogResult = DialogResult.Cancel;

@@ -65,8 +65,8 @@ namespace JALVIRIO.Controls
 		private bool _resizeFont = false;
 		private bool _shiftPushed = false;
 		private bool _showNumbers = true;
-		private Panel panel1;
-		private Panel panel2;
+		private Panel panelRightSpacer;
+		private Panel panelLeftSpacer;
 		private Panel panelLetters;
 		private Panel panelNumbers;
 		#endregion private variables
@@ -438,12 +438,12 @@ namespace JALVIRIO.Controls
 			this.btneSpace = new JALVIRIO.Controls.EnhancedButton();
 			this.btneZ = new JALVIRIO.Controls.EnhancedButton();
 			this.panelLetters = new System.Windows.Forms.Panel();
-			this.panel2 = new System.Windows.Forms.Panel();
+			this.panelLeftSpacer = new System.Windows.Forms.Panel();
 			this.btneClear = new JALVIRIO.Controls.EnhancedButton();
 			this.btneShift = new JALVIRIO.Controls.EnhancedButton();
 			this.btneCaps = new JALVIRIO.Controls.EnhancedButton();
 			this.btneBackspace = new JALVIRIO.Controls.EnhancedButton();
-			this.panel1 = new System.Windows.Forms.Panel();
+			this.panelRightSpacer = new System.Windows.Forms.Panel();
 			this.panelNumbers = new System.Windows.Forms.Panel();
 			this.btne7 = new JALVIRIO.Controls.EnhancedButton();
 			this.btne5 = new JALVIRIO.Controls.EnhancedButton();
@@ -839,7 +839,7 @@ namespace JALVIRIO.Controls
 			// panelLetters
 			//
 			this.panelLetters.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panelLetters.Controls.Add(this.panel2);
+			this.panelLetters.Controls.Add(this.panelLeftSpacer);
 			this.panelLetters.Controls.Add(this.btneClear);
 			this.panelLetters.Controls.Add(this.btneShift);
 			this.panelLetters.Controls.Add(this.btneCaps);
@@ -871,19 +871,19 @@ namespace JALVIRIO.Controls
 			this.panelLetters.Controls.Add(this.btneN);
 			this.panelLetters.Controls.Add(this.btneB);
 			this.panelLetters.Controls.Add(this.btneBackspace);
-			this.panelLetters.Controls.Add(this.panel1);
+			this.panelLetters.Controls.Add(this.panelRightSpacer);
 			this.panelLetters.Location = new System.Drawing.Point(0, 72);
 			this.panelLetters.Name = "panelLetters";
 			this.panelLetters.Size = new System.Drawing.Size(728, 296);
 			this.panelLetters.TabIndex = 27;
 			//
-			// panel2
+			// panelLeftSpacer
 			//
-			this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.panel2.Location = new System.Drawing.Point(10, 81);
-			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(24, 60);
-			this.panel2.TabIndex = 32;
+			this.panelLeftSpacer.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.panelLeftSpacer.Location = new System.Drawing.Point(10, 81);
+			this.panelLeftSpacer.Name = "panelLeftSpacer";
+			this.panelLeftSpacer.Size = new System.Drawing.Size(24, 60);
+			this.panelLeftSpacer.TabIndex = 32;
 			//
 			// btneClear
 			//
@@ -937,13 +937,13 @@ namespace JALVIRIO.Controls
 			this.btneBackspace.Transition = TransitionEffect.None;
 			this.btneBackspace.Click += new System.EventHandler(this.OnActionButtonClick);
 			//
-			// panel1
+			// panelRightSpacer
 			//
-			this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.panel1.Location = new System.Drawing.Point(694, 80);
-			this.panel1.Name = "panel1";
-			this.panel1.Size = new System.Drawing.Size(24, 60);
-			this.panel1.TabIndex = 31;
+			this.panelRightSpacer.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.panelRightSpacer.Location = new System.Drawing.Point(694, 80);
+			this.panelRightSpacer.Name = "panelRightSpacer";
+			this.panelRightSpacer.Size = new System.Drawing.Size(24, 60);
+			this.panelRightSpacer.TabIndex = 31;
 			//
 			// panelNumbers
 			//

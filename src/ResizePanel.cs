@@ -39,7 +39,7 @@ namespace JALVIRIO.Controls
 		private Mode m_mode = Mode.Unselected;
 		private Size m_size;
 		[NonSerialized]
-		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem cmenuSeparator;
 		private static int m_recSize = 6;
 
 		private enum Mode
@@ -130,7 +130,7 @@ namespace JALVIRIO.Controls
 			this.contextMenu = new System.Windows.Forms.ContextMenu();
 			this.cmenuItemBringToFront = new System.Windows.Forms.MenuItem();
 			this.cmenuItemSendToBack = new System.Windows.Forms.MenuItem();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.cmenuSeparator = new System.Windows.Forms.MenuItem();
 			this.cmenuDelete = new System.Windows.Forms.MenuItem();
 			this.SuspendLayout();
 			// 
@@ -139,7 +139,7 @@ namespace JALVIRIO.Controls
 			this.contextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.cmenuItemBringToFront,
 				this.cmenuItemSendToBack,
-				this.menuItem1,
+				this.cmenuSeparator,
 				this.cmenuDelete});
 			// 
 			// cmenuItemBringToFront
@@ -154,10 +154,10 @@ namespace JALVIRIO.Controls
 			this.cmenuItemSendToBack.Text = "Send To Back";
 			this.cmenuItemSendToBack.Click += new System.EventHandler(this.cmenuItemSendToBack_Click);
 			// 
-			// menuItem1
+			// cmenuSeparator
 			// 
-			this.menuItem1.Index = 2;
-			this.menuItem1.Text = "-";
+			this.cmenuSeparator.Index = 2;
+			this.cmenuSeparator.Text = "-";
 			// 
 			// cmenuDelete
 			// 
